@@ -69,22 +69,72 @@ enum MsgResultCode
 /// </summary>
 enum CmdNames
 {
-    CMD_PRODUCT_ID,
-    CMD_PRODUCT_TYPE,
-    CMD_SERIAL_NUM,
-    CMD_SOFTWARE_VERSION,
-    CMD_HARDWARE_ID,
-    CMD_RTC_YEAR,
-    CMD_RTC_MON,
-    CMD_RTC_DAY,
-    CMD_RTC_HOUR,
-    CMD_RTC_MIN,
-    CMD_RTC_SEC,
-    CMD_RTC_FSEC,
-    CMD_UNIT_ID,
-    CMD_CONFIG_FILE_PRODUCT,
-    CMD_UNITS,
-    CMD_UNIT_RESOLUTION
+    cmdPRODUCTID,
+    cmdPRODUCTTYPE,
+    cmdSERIALNUM,
+    cmdSWVERSION,
+    cmdHWRREV,
+    cmdRTCYEAR,
+    cmdRTCMONTH,
+    cmdRTCDAY,
+    cmdRTCHOUR,
+    cmdRTCMIN,
+    cmdRTCSEC,
+    cmdRTCFSEC,
+    cmdUNITID,
+    cmdCONFIGFILEPRODUCT,
+    cmdUNITS,
+    cmdUNITRES
+}
+
+/// <summary>
+/// The system commands ComHandler sends; each value is the CmdNames index of that command.
+/// </summary>
+enum SystemCmd
+{
+    SystemCmd = CmdNames.cmdPRODUCTID,
+    ProductCmd = CmdNames.cmdPRODUCTTYPE,
+    SerialCmd = CmdNames.cmdSERIALNUM,
+    VersionCmd = CmdNames.cmdSWVERSION,
+    HardwareCmd = CmdNames.cmdHWRREV,
+    RtcYearCmd = CmdNames.cmdRTCYEAR,
+    RtcMonCmd = CmdNames.cmdRTCMONTH,
+    RtcDayCmd = CmdNames.cmdRTCDAY,
+    RtcHourCmd = CmdNames.cmdRTCHOUR,
+    RtcMinCmd = CmdNames.cmdRTCMIN,
+    RtcSecCmd = CmdNames.cmdRTCSEC,
+    RtcNanoCmd = CmdNames.cmdRTCFSEC,
+    UnitCmd = CmdNames.cmdUNITID
+}
+
+/// <summary>
+/// The system messages MessageHandler decodes, by CmdNames index: the first four replies are text,
+/// the rest numbers. RESET_FIRMWARE is the unit ID, which makes the sensor change its address.
+/// </summary>
+enum CMD_SYSMSG_ENUM
+{
+    DEVICE_ID = CmdNames.cmdPRODUCTID,
+    SERIAL = CmdNames.cmdSERIALNUM,
+    ENCODING = CmdNames.cmdSWVERSION,
+    FCC_ID = CmdNames.cmdHWRREV,
+    ARQ_RETRIES = CmdNames.cmdPRODUCTTYPE,
+    LINK_SPEED = CmdNames.cmdRTCYEAR,
+    RF_POWER = CmdNames.cmdRTCMONTH,
+    SPI_SPEED = CmdNames.cmdRTCDAY,
+    USART_SPEED = CmdNames.cmdRTCHOUR,
+    RF_BYTE_DLY = CmdNames.cmdRTCMIN,
+    RF_LATENCY = CmdNames.cmdRTCSEC,
+    RF_ACK_TIMEOUT = CmdNames.cmdRTCFSEC,
+    RESET_FIRMWARE = CmdNames.cmdUNITID
+}
+
+/// <summary>
+/// The speed settings SpeedReadings reads, by CmdNames index.
+/// </summary>
+enum CmdStrings
+{
+    SPD_UNITS = CmdNames.cmdUNITS,
+    SPD_STATUS = CmdNames.cmdUNITRES
 }
 
 enum ConfigFileReadState

@@ -168,7 +168,7 @@ namespace TorveTo
             this.richTextBoxTestSensorDescription = new System.Windows.Forms.RichTextBox();
             this.labelTestSensorTitle = new System.Windows.Forms.Label();
             this.label29 = new System.Windows.Forms.Label();
-            this.labelRalsatoRadarHyperlink = new System.Windows.Forms.Label();
+            this.labelMelroNorHyperlink = new System.Windows.Forms.Label();
             this.buttonOptions = new System.Windows.Forms.Button();
             this.contextMenuStripOptions = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -2515,21 +2515,21 @@ namespace TorveTo
             this.label29.TabIndex = 0;
             this.label29.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
-            // labelRalsatoRadarHyperlink
+            // labelMelroNorHyperlink
             // 
-            this.labelRalsatoRadarHyperlink.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelRalsatoRadarHyperlink.AutoSize = true;
-            this.labelRalsatoRadarHyperlink.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.labelRalsatoRadarHyperlink.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.labelRalsatoRadarHyperlink.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))));
-            this.labelRalsatoRadarHyperlink.ForeColor = System.Drawing.Color.White;
-            this.labelRalsatoRadarHyperlink.Location = new System.Drawing.Point(898, 91);
-            this.labelRalsatoRadarHyperlink.Name = "labelRalsatoRadarHyperlink";
-            this.labelRalsatoRadarHyperlink.Size = new System.Drawing.Size(158, 20);
-            this.labelRalsatoRadarHyperlink.TabIndex = 1;
-            this.labelRalsatoRadarHyperlink.Text = "ExampleSensors.example";
-            this.labelRalsatoRadarHyperlink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.labelRalsatoRadarHyperlink.Click += new System.EventHandler(this.labelRalsatoRadarHyperlink_Click);
+            this.labelMelroNorHyperlink.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.labelMelroNorHyperlink.AutoSize = true;
+            this.labelMelroNorHyperlink.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.labelMelroNorHyperlink.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.labelMelroNorHyperlink.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))));
+            this.labelMelroNorHyperlink.ForeColor = System.Drawing.Color.White;
+            this.labelMelroNorHyperlink.Location = new System.Drawing.Point(898, 91);
+            this.labelMelroNorHyperlink.Name = "labelMelroNorHyperlink";
+            this.labelMelroNorHyperlink.Size = new System.Drawing.Size(158, 20);
+            this.labelMelroNorHyperlink.TabIndex = 1;
+            this.labelMelroNorHyperlink.Text = "ExampleSensors.example";
+            this.labelMelroNorHyperlink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelMelroNorHyperlink.Click += new System.EventHandler(this.labelMelroNorHyperlink_Click);
             // 
             // buttonOptions
             // 
@@ -2715,7 +2715,7 @@ namespace TorveTo
             // 
             this.panelHeader.BackColor = System.Drawing.Color.Salmon;
             this.panelHeader.Controls.Add(this.buttonOptions);
-            this.panelHeader.Controls.Add(this.labelRalsatoRadarHyperlink);
+            this.panelHeader.Controls.Add(this.labelMelroNorHyperlink);
             this.panelHeader.Controls.Add(this.pictureBoxHeader);
             this.panelHeader.Controls.Add(this.pictureBoxLogo);
             this.panelHeader.Dock = System.Windows.Forms.DockStyle.Top;

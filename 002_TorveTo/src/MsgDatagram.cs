@@ -20,6 +20,14 @@ namespace TorveTo
         PAGE_NAME,
         IOS_CMD_NAME,
         PROD_NOTE_CMD_NAME,
+        VALUE_MIN,
+        VALUE_MAX,
+        VALUE_ITEMS_DISPLAY,
+        VALUE_ITEMS_FIRMWARE,
+        DEFAULT_VALUE,
+        DISPLAY,
+        SENSOR_VALUE,
+        MENU_NAMES,
     }
 
     enum AccessType
@@ -49,6 +57,37 @@ namespace TorveTo
 
 
     #region common message/communications support types
+    /// <summary>
+    /// Command ids and packet type of the sensor commands this program needs itself.
+    /// </summary>
+    static class CmdPkt
+    {
+        internal enum PACKET_TYPE
+        {
+            Command = 0x10,
+        }
+
+        internal enum COMMAND_ID
+        {
+            Get_Units = 20,
+            Get_Unit_Resolution = 21,
+            Get_Product_ID = 37,
+            Get_Product_Type = 79,
+            Get_Serial_Number = 80,
+            Get_Software_Version = 81,
+            Get_Hardware_ID = 82,
+            Get_Real_Time_Clock_Year = 107,
+            Get_Real_Time_Clock_Month = 108,
+            Get_Real_Time_Clock_Day = 109,
+            Get_Real_Time_Clock_Hour = 110,
+            Get_Real_Time_Clock_Min = 111,
+            Get_Real_Time_Clock_Sec = 112,
+            Get_Real_Time_Clock_FSec = 113,
+            Get_Unit_ID = 116,
+            Config_File_Product = 127,
+        }
+    }
+
     /// <summary>
     /// The explicit values 1 to 3 pin each request type to a fixed number.
     /// </summary>

@@ -179,7 +179,7 @@ namespace TorveTo
                 Main.ReleaseCapture();
                 // This makes Windows treat the press as a press on a title bar, which lets the
                 // borderless window be dragged.
-                Main.SendMessage(this.Handle, Main.WM_NCLBUTTONDOWN, Main.HTCAPTION, 0);
+                Main.SendMessage(this.Handle, Main.WM_NCLBUTTONDOWN, Main.HT_CAPTION, 0);
                 }
 
             }
