@@ -10,6 +10,10 @@
  * 2. The shell's "open" for documents. Windows opens a .msi package or a URL with its associated
  *    program; Mono 6.8 on Linux means to hand such a file to xdg-open but never gets there. Here a
  *    .msi file or a URL counts as runnable, and running it runs "xdg-open <document>" instead.
+ *
+ * 3. Windows' LoadLibrary, with which the help window looks for a newer rich edit control
+ *    (msftedit.dll). Mono resolves kernel32.dll calls it does not map to this process; no such
+ *    library is here, so the answer is always "not found".
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -90,4 +94,10 @@ int execve(const char *path, char *const argv[], char *const envp[])
         return execvpe("xdg-open", open_argv, envp);
     }
     return real_execve(path, argv, envp);
+}
+
+void *LoadLibrary(const char *name)
+{
+    (void)name;
+    return NULL;
 }
