@@ -1,0 +1,93 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Linq;
+using System.Windows.Forms;
+using TorveTo;
+using Xunit;
+
+namespace Tests
+{
+    public class MainTests
+    {
+        [Fact]
+        public void StartsToTheHomeScreenWithSettingsFilesLanguageAndFirstUseHelp()
+        {
+            // Started as users start it, the exe copies its shipped files into Documents.
+            string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            ProcessStartInfo start = new ProcessStartInfo("mono", "TorveTo.exe");
+            start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            start.UseShellExecute = false;
+            start.EnvironmentVariables["HOME"] = home;
+            string docs = Path.Combine(home, TextStrings.strMainDocSubDirectoryName);
+            using (Process exe = Process.Start(start))
+            {
+                for (int i = 0; i < 300 && !File.Exists(Path.Combine(docs, "Localization", "Stationary II Sensor Help File.rtf")); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                exe.Kill();
+            }
+            Assert.True(File.Exists(Path.Combine(docs, "Configure Stationary II.txt")));
+            Assert.True(File.Exists(Path.Combine(docs, "Localization", "English.xml")));
+
+            Main main = Ui.StartMain(settings =>
+            {
+                settings.FirstUse = true;
+                settings.BaudRates = "9600,115200";
+                settings.AutoLoadCfg = true;
+            });
+            Ui.Pump(800);
+            try
+            {
+                Assert.Equal(new[] { "panelHome" }, Ui.VisiblePanels(main));
+                Assert.Equal(new[] { 9600, 115200 }, main.BaudRates);
+                Assert.True(Ui.Get<ToolStripMenuItem>(main, "menuItemOptionsAutoLoadCfg").Checked);
+                Assert.False(Ui.Get<ToolStripMenuItem>(main, "menuItemOptionsAutoSearch").Checked);
+                Assert.Equal(TextStrings.labelHomeRalsatoSensors.Value, Ui.Get<Label>(main, "labelHomeRalsatoSensors").Text);
+                Assert.Equal(Path.Combine(main.DocLocalizationDir, "Stationary II Sensor Help File.rtf"), main.HelpFilename);
+                Assert.Single(main.HelpList);
+                Assert.False(TorveTo.Properties.Settings.Default.FirstUse);
+            }
+            finally
+            {
+                main.HelpList.ToList().ForEach(help => help.Close());
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void HomeButtonsStartAnOperationAndStartOverAsksBeforeGoingBack()
+        {
+            Main main = Ui.StartMain();
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Cancel))
+            {
+                Ui.Click(main, "buttonHomeManageConfigFiles");
+                Assert.Equal(OperState.MangageCfgFile, main.currOperState);
+                Assert.Equal(new[] { "panelBasicConfig" }, Ui.VisiblePanels(main));
+                Assert.True(Ui.Get<Button>(main, "buttonNavBasicConfig").Visible);
+                Assert.False(Ui.Get<Button>(main, "buttonNavSensor").Visible);
+                Assert.False(Ui.Get<Button>(main, "buttonNavBasicSettings").Enabled);
+
+                Ui.Click(main, "buttonNavHome");
+                Ui.Click(main, "buttonHomeStartOver");
+                Assert.Single(boxes.Texts);
+                Assert.Equal(OperState.MangageCfgFile, main.currOperState);
+
+                boxes.Answer = DialogResult.OK;
+                Ui.Click(main, "buttonHomeStartOver");
+                Assert.Equal(OperState.Idle, main.currOperState);
+                Assert.Equal(new[] { "panelHome" }, Ui.VisiblePanels(main));
+                Assert.False(Ui.Get<Button>(main, "buttonNavBasicConfig").Visible);
+
+                Ui.Click(main, "buttonHomeProgramSensors");
+                Assert.Equal(OperState.ConfigMultSensors, main.currOperState);
+                Assert.Equal(new[] { "panelBasicCfgLoadConfig" }, Ui.VisiblePanels(main));
+                Assert.True(Ui.Get<Button>(main, "buttonNavConfigMultSensors").Visible);
+                Assert.False(Ui.Get<Button>(main, "buttonNavBasicConfig").Visible);
+            }
+            main.Close();
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TorveTo;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the wizard's forms in the test process: starts Main as Program.Main does, pumps its
+    /// messages, reads its controls and answers its message boxes.
+    /// </summary>
+    static class Ui
+    {
+        internal static string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+        /// <summary>A shown Main with its Load run, from a clean Documents folder and fresh settings.</summary>
+        internal static Main StartMain(Action<TorveTo.Properties.Settings> settings = null)
+        {
+            string docs = Path.Combine(Home, TextStrings.strMainDocSubDirectoryName);
+            if (Directory.Exists(docs))
+            {
+                foreach (string file in Directory.GetFiles(docs, "*", SearchOption.AllDirectories))
+                {
+                    File.SetAttributes(file, FileAttributes.Normal);
+                }
+                Directory.Delete(docs, true);
+            }
+            // The test host is not TorveTo.exe, so the shipped files are laid into Documents here as
+            // the program lays them from beside its exe.
+            CopyFolder(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, TextStrings.strMainAppConfigDirName), docs);
+            Config.currentConfig = Config.fileConfig = Config.masterConfig = null;
+            TorveTo.Properties.Settings.Default.Reset();
+            TorveTo.Properties.Settings.Default.FirstUse = false;
+            TorveTo.Properties.Settings.Default.AutoSearchSensor = false;
+            if (settings != null)
+            {
+                settings(TorveTo.Properties.Settings.Default);
+            }
+            Main main = new Main();
+            main.Show();
+            Pump(200);
+            return main;
+        }
+
+        internal static void CopyFolder(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
+            }
+            foreach (string dir in Directory.GetDirectories(from))
+            {
+                CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
+            }
+        }
+
+        internal static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.Now < end);
+        }
+
+        internal static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        internal static void Click(Form form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>The panels of the details area that are showing.</summary>
+        internal static List<string> VisiblePanels(Main main)
+        {
+            SplitContainer split = Get<SplitContainer>(main, "splitContainer1");
+            return split.Panel2.Controls.OfType<Panel>().Where(p => p.Visible && p.Name != "panelDetailsBottomSeparator").Select(p => p.Name).ToList();
+        }
+    }
+
+    /// <summary>
+    /// While it lives, answers each message box the wizard opens with the given answer and keeps
+    /// its text.
+    /// </summary>
+    sealed class MessageBoxes : IDisposable
+    {
+        internal readonly List<string> Texts = new List<string>();
+        internal DialogResult Answer;
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+        internal MessageBoxes(DialogResult answer = DialogResult.Yes)
+        {
+            Answer = answer;
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.GetType().Name == "MessageBoxForm" && form.Visible)
+                    {
+                        Texts.Add(Ui.Get<string>(form, "msgbox_text"));
+                        form.DialogResult = Answer;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}
