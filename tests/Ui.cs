@@ -91,13 +91,15 @@ namespace Tests
 
     /// <summary>
     /// While it lives, answers each message box the wizard opens with the given answer and keeps
-    /// its text.
+    /// its text, and types the queued unit IDs into the unit ID dialog, one per OK.
     /// </summary>
     sealed class MessageBoxes : IDisposable
     {
         internal readonly List<string> Texts = new List<string>();
         internal DialogResult Answer;
+        internal readonly Queue<string> UnitIDs = new Queue<string>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        bool typing;
 
         internal MessageBoxes(DialogResult answer = DialogResult.Yes)
         {
@@ -112,6 +114,19 @@ namespace Tests
                         Texts.Add(Ui.Get<string>(form, "msgbox_text"));
                         form.DialogResult = Answer;
                     }
+                }
+                // OK is pressed from the message loop, so that a message box it opens is answered
+                // by later ticks.
+                InputDialog dialog = Application.OpenForms.OfType<InputDialog>().FirstOrDefault(form => form.Visible);
+                if (dialog != null && !typing && UnitIDs.Count > 0)
+                {
+                    typing = true;
+                    Ui.Get<TextBox>(dialog, "textBoxInputDialogUnitID").Text = UnitIDs.Dequeue();
+                    dialog.BeginInvoke((Action)delegate
+                    {
+                        Ui.Click(dialog, "buttonInputDialogOK");
+                        typing = false;
+                    });
                 }
             };
             timer.Start();
