@@ -19,11 +19,11 @@ namespace Tests
     {
         internal static string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
-        /// <summary>A shown Main with its Load run, from a clean Documents folder and fresh settings.</summary>
-        internal static Main StartMain(Action<TorveTo.Properties.Settings> settings = null)
+        /// <summary>A shown Main with its Load run, from fresh settings and (unless kept) a clean Documents folder.</summary>
+        internal static Main StartMain(Action<TorveTo.Properties.Settings> settings = null, bool keepDocuments = false)
         {
             string docs = Path.Combine(Home, TextStrings.strMainDocSubDirectoryName);
-            if (Directory.Exists(docs))
+            if (Directory.Exists(docs) && !keepDocuments)
             {
                 foreach (string file in Directory.GetFiles(docs, "*", SearchOption.AllDirectories))
                 {
@@ -38,6 +38,9 @@ namespace Tests
             TorveTo.Properties.Settings.Default.Reset();
             TorveTo.Properties.Settings.Default.FirstUse = false;
             TorveTo.Properties.Settings.Default.AutoSearchSensor = false;
+            TorveTo.Properties.Settings.Default.AutoLoadCfg = false;
+            TorveTo.Properties.Settings.Default.ConfigFile = "";
+            TorveTo.Properties.Settings.Default.Language = "English";
             if (settings != null)
             {
                 settings(TorveTo.Properties.Settings.Default);
@@ -73,7 +76,14 @@ namespace Tests
 
         internal static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (info != null)
+                {
+                    return (T)info.GetValue(owner);
+                }
+            }
         }
 
         internal static void Click(Form form, string button)
@@ -91,13 +101,15 @@ namespace Tests
 
     /// <summary>
     /// While it lives, answers each message box the wizard opens with the given answer and keeps
-    /// its text, and types the queued unit IDs into the unit ID dialog, one per OK.
+    /// its text, types the queued unit IDs into the unit ID dialog, one per OK, and the queued
+    /// paths into file dialogs, one per Open or Save.
     /// </summary>
     sealed class MessageBoxes : IDisposable
     {
         internal readonly List<string> Texts = new List<string>();
         internal DialogResult Answer;
         internal readonly Queue<string> UnitIDs = new Queue<string>();
+        internal readonly Queue<string> FileNames = new Queue<string>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         bool typing;
 
@@ -114,6 +126,18 @@ namespace Tests
                         Texts.Add(Ui.Get<string>(form, "msgbox_text"));
                         form.DialogResult = Answer;
                     }
+                }
+                Form fileDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "DialogForm" && form.Visible);
+                if (fileDialog != null && !typing && FileNames.Count > 0)
+                {
+                    typing = true;
+                    object owner = Ui.Get<object>(fileDialog, "owner");
+                    Ui.Get<ComboBox>(owner, "fileNameComboBox").Text = FileNames.Dequeue();
+                    fileDialog.BeginInvoke((Action)delegate
+                    {
+                        Ui.Get<Button>(owner, "openSaveButton").PerformClick();
+                        typing = false;
+                    });
                 }
                 // OK is pressed from the message loop, so that a message box it opens is answered
                 // by later ticks.

@@ -503,6 +503,12 @@ namespace TorveTo
                 return false;
             }
             Config.fileConfig = loaded;
+            if (Config.currentConfig == null)
+            {
+                // Before the first sensor connects, the file alone is the current configuration.
+                Config.currentConfig = new ConfigData();
+                cfg.CopyConfigData(ref Config.fileConfig, ref Config.currentConfig);
+            }
             cfg.BuildCurrentConfig();
             labelLoadConfigFileName.Text = loaded.fileName;
             return true;
@@ -522,6 +528,9 @@ namespace TorveTo
             Config.fileConfig = loaded;
             Config.currentConfig = new ConfigData();
             cfg.CopyConfigData(ref Config.fileConfig, ref Config.currentConfig);
+            // Without a sensor the file's product stands for the sensor type, which names the
+            // master file and heads the printable view.
+            SensorInfo.SensorType = cfg.GetConfigFileProductInfo(loaded).fileProductID;
             labelLoadConfigFileName.Text = loaded.fileName;
             return true;
         }
