@@ -58,14 +58,16 @@ static const char *document(const char *path)
     return n > 4 && strcasecmp(path + n - 4, ".msi") == 0 ? path : NULL;
 }
 
+/* A URL is always there to open; a .msi package only when the file is. */
 int access(const char *path, int mode)
 {
     static int (*real_access)(const char *, int);
     if (!real_access)
         real_access = dlsym(RTLD_NEXT, "access");
-    if (document(path))
+    int result = real_access(path, mode);
+    if (result != 0 && document(path) && (strstr(path, "://") || real_access(path, F_OK) == 0))
         return 0;
-    return real_access(path, mode);
+    return result;
 }
 
 int stat(const char *path, struct stat *buf)
@@ -74,7 +76,7 @@ int stat(const char *path, struct stat *buf)
     if (!real_stat)
         real_stat = dlsym(RTLD_NEXT, "stat");
     int result = real_stat(path, buf);
-    if (document(path)) {
+    if (document(path) && (result == 0 || strstr(path, "://"))) {
         if (result != 0)
             memset(buf, 0, sizeof *buf);
         buf->st_mode = S_IFREG | 0755;

@@ -108,6 +108,7 @@ namespace Tests
     {
         internal readonly List<string> Texts = new List<string>();
         internal DialogResult Answer;
+        internal Func<string, DialogResult> AnswerFor;
         internal readonly Queue<string> UnitIDs = new Queue<string>();
         internal readonly Queue<string> FileNames = new Queue<string>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -123,8 +124,9 @@ namespace Tests
                 {
                     if (form.GetType().Name == "MessageBoxForm" && form.Visible)
                     {
-                        Texts.Add(Ui.Get<string>(form, "msgbox_text"));
-                        form.DialogResult = Answer;
+                        string text = Ui.Get<string>(form, "msgbox_text");
+                        Texts.Add(text);
+                        form.DialogResult = AnswerFor == null ? Answer : AnswerFor(text);
                     }
                 }
                 Form fileDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "DialogForm" && form.Visible);
