@@ -4,32 +4,6 @@ namespace TorveTo
 {
     #region defining text in cmd files
 
-    /// <summary>
-    /// The member names are used through Enum.GetName as the keys for each command's fields in
-    /// ConfigFileStrings, so renaming a member breaks config lookups.
-    /// </summary>
-    enum CmdParamStrings // strings to identify values for particular commands as defined in config file
-    {
-        COMMAND_ID,
-        PACKET_TYPE,
-        ACCESS_TYPE,
-        DATA_TYPE,
-        VALUE_BYTES,
-        NEW_VALUE,
-        GROUP_NAME,
-        PAGE_NAME,
-        IOS_CMD_NAME,
-        PROD_NOTE_CMD_NAME,
-        VALUE_MIN,
-        VALUE_MAX,
-        VALUE_ITEMS_DISPLAY,
-        VALUE_ITEMS_FIRMWARE,
-        DEFAULT_VALUE,
-        DISPLAY,
-        SENSOR_VALUE,
-        MENU_NAMES,
-    }
-
     enum AccessType
     {
         RO, // read only
