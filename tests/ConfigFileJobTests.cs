@@ -26,11 +26,8 @@ namespace Tests
                 boxes.FileNames.Enqueue(Master(main));
                 Ui.Click(main, "buttonLoadConfigFile");
                 Assert.Equal(new[] { "panelAdvConfigDetails" }, Ui.VisiblePanels(main));
-                DataGridView grid = Ui.Get<DataGridView>(main, "dataGridViewConfigDetails");
-                DataGridViewRow units = grid.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells[0].Value == "Units");
-                Assert.Equal("MPH", units.Cells[2].Value);
-                grid.CurrentCell = units.Cells[2];
-                units.Cells[2].Value = "KPH";
+                Assert.Equal("MPH", SensorJobTests.Row(main, "Units").Cells[2].Value);
+                SensorJobTests.Choose(main, "Units", "KPH");
 
                 // The master file's name is refused; another name is saved and loads at startup.
                 Ui.Click(main, "buttonNavSaveConfig");

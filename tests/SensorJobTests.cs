@@ -24,13 +24,13 @@ namespace Tests
             return Config.currentConfig.ConfigFileStrings["[" + name + "]"][value];
         }
 
-        static DataGridViewRow Row(Main main, string name)
+        internal static DataGridViewRow Row(Main main, string name)
         {
             return Ui.Get<DataGridView>(main, "dataGridViewConfigDetails").Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells[0].Value == name);
         }
 
         // As a user picks a value in a row's New Value list.
-        static void Choose(Main main, string name, string value)
+        internal static void Choose(Main main, string name, string value)
         {
             DataGridViewRow row = Row(main, name);
             row.DataGridView.CurrentCell = row.Cells[2];
