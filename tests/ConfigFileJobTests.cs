@@ -36,7 +36,8 @@ namespace Tests
                 Ui.Click(main, "buttonSaveConfigSaveFile");
                 Assert.Contains("is a reserved name", boxes.Texts.Last());
                 Assert.False(File.Exists(saved));
-                boxes.FileNames.Enqueue(saved);
+                // Typed without an extension, the name takes the config files' .txt.
+                boxes.FileNames.Enqueue(Path.Combine(main.DocDir, "Site A"));
                 Ui.Click(main, "buttonSaveConfigSaveFile");
                 Assert.Contains("[Units]\nPACKET_TYPE=16\nCOMMAND_ID=20\nVALUE_BYTES=1\nDATA_TYPE=1\nVALUE_ITEMS_DISPLAY=MPH,KPH,FPS,MPS\nVALUE_ITEMS_FIRMWARE=0,1,2,3\nDEFAULT_VALUE=1\n", File.ReadAllText(saved));
                 Assert.Equal("Site A", Ui.Get<Label>(main, "labelCfgMgmtFilename").Text);

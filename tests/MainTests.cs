@@ -57,6 +57,12 @@ namespace Tests
             }
         }
 
+        // The operation buttons, Start Over and current-operation labels that the Home screen shows.
+        static string[] HomeControls(Main main)
+        {
+            return Ui.Get<Panel>(main, "panelHome").Controls.Cast<Control>().Where(c => c.Visible && (c.Name.StartsWith("buttonHome") || c.Name.StartsWith("labelHomeCurrOperation"))).Select(c => c.Name).OrderBy(name => name).ToArray();
+        }
+
         [Fact]
         public void HomeButtonsStartAnOperationAndStartOverAsksBeforeGoingBack()
         {
@@ -70,15 +76,20 @@ namespace Tests
                 Assert.False(Ui.Get<Button>(main, "buttonNavSensor").Visible);
                 Assert.False(Ui.Get<Button>(main, "buttonNavBasicSettings").Enabled);
 
+                // Start Over and the operation's name take the place of the operation buttons.
                 Ui.Click(main, "buttonNavHome");
+                Assert.Equal(new[] { "buttonHomeStartOver", "labelHomeCurrOperation", "labelHomeCurrOperationLabel" }, HomeControls(main));
+                Assert.Equal("Manage Config Files", Ui.Get<Label>(main, "labelHomeCurrOperation").Text);
                 Ui.Click(main, "buttonHomeStartOver");
                 Assert.Single(boxes.Texts);
                 Assert.Equal(OperState.MangageCfgFile, main.currOperState);
+                Assert.Equal(new[] { "buttonHomeStartOver", "labelHomeCurrOperation", "labelHomeCurrOperationLabel" }, HomeControls(main));
 
                 boxes.Answer = DialogResult.OK;
                 Ui.Click(main, "buttonHomeStartOver");
                 Assert.Equal(OperState.Idle, main.currOperState);
                 Assert.Equal(new[] { "panelHome" }, Ui.VisiblePanels(main));
+                Assert.Equal(new[] { "buttonHomeConfigSensor", "buttonHomeManageConfigFiles", "buttonHomeProgramSensors" }, HomeControls(main));
                 Assert.False(Ui.Get<Button>(main, "buttonNavBasicConfig").Visible);
 
                 Ui.Click(main, "buttonHomeProgramSensors");

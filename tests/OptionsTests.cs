@@ -49,19 +49,33 @@ namespace Tests
                 File.Copy(Path.Combine(site, file), Path.Combine(main.DocLocalizationDir, file));
             }
             main.Close();
-            main = Ui.StartMain(settings => settings.Language = "Deutsch", keepDocuments: true);
-            ToolStripComboBox languages = Ui.Get<ToolStripComboBox>(main, "menuItemOptionsComboBoxLanguages");
-            Assert.Equal(new object[] { "Deutsch", "English" }, languages.Items.Cast<object>().OrderBy(item => item));
-            Assert.Equal("Deutsch", languages.SelectedItem);
-            Assert.Equal("Sensor konfigurieren", Ui.Get<Button>(main, "buttonHomeConfigSensor").Text);
-            Assert.Equal("Sprache wählen", Ui.Get<ToolStripMenuItem>(main, "menuItemOptionsSelectLanguage").Text);
-            Assert.Equal("Neuer Wert", Ui.Get<DataGridView>(main, "dataGridViewConfigDetails").Columns[2].HeaderText);
-            Assert.EndsWith("Stationary II Sensor Hilfe.rtf", main.HelpFilename);
+            using (SensorStandIn sensor = new SensorStandIn("--serial SN-777"))
+            {
+                main = Ui.StartMain(settings =>
+                {
+                    settings.Language = "Deutsch";
+                    settings.AutoSearchSensor = true;
+                    settings.ComPort = SensorStandIn.Port;
+                    settings.BaudRate = 115200;
+                }, keepDocuments: true);
+                ToolStripComboBox languages = Ui.Get<ToolStripComboBox>(main, "menuItemOptionsComboBoxLanguages");
+                Assert.Equal(new object[] { "Deutsch", "English" }, languages.Items.Cast<object>().OrderBy(item => item));
+                Assert.Equal("Deutsch", languages.SelectedItem);
+                Assert.Equal("Sensor konfigurieren", Ui.Get<Button>(main, "buttonHomeConfigSensor").Text);
+                Assert.Equal("Sprache wählen", Ui.Get<ToolStripMenuItem>(main, "menuItemOptionsSelectLanguage").Text);
+                Assert.Equal("Neuer Wert", Ui.Get<DataGridView>(main, "dataGridViewConfigDetails").Columns[2].HeaderText);
+                Assert.EndsWith("Stationary II Sensor Hilfe.rtf", main.HelpFilename);
 
-            languages.SelectedItem = "English";
-            Assert.Equal("Configure Sensor", Ui.Get<Button>(main, "buttonHomeConfigSensor").Text);
-            Assert.EndsWith("Stationary II Sensor Help File.rtf", main.HelpFilename);
-            main.Close();
+                // The panel on screen keeps what came from the sensor, under the new language's labels.
+                Ui.Get<ToolStripMenuItem>(main, "menuItemOptionsGetSensorInfo").PerformClick();
+                languages.SelectedItem = "English";
+                Assert.Equal("Configure Sensor", Ui.Get<Button>(main, "buttonHomeConfigSensor").Text);
+                Assert.EndsWith("Stationary II Sensor Help File.rtf", main.HelpFilename);
+                Assert.Equal("Serial Number:", Ui.Get<TextBox>(main, "textBoxSensorInfoSerialNumberLabel").Text);
+                Assert.Equal("Stationary II", Ui.Get<TextBox>(main, "textBoxSensorInfoType").Text);
+                Assert.Equal("SN-777", Ui.Get<TextBox>(main, "textBoxSensorInfoSerNum").Text);
+                main.Close();
+            }
             Assert.Equal("English", TorveTo.Properties.Settings.Default.Language);
         }
 

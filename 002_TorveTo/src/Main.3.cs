@@ -16,6 +16,8 @@ namespace TorveTo
         /// </summary>
         internal static string AppLocalizationDir = "";
 
+        private CfgPanels currCfgPanel;     // the panel of splitContainer1.Panel2 on screen
+
         private static string strSENSOR_VALUE = Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.SENSOR_VALUE);
         private static string strNEW_VALUE = Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.NEW_VALUE);
         private static string strDEFAULT_VALUE = Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.DEFAULT_VALUE);
@@ -49,9 +51,10 @@ namespace TorveTo
             buttonNavConfigSensor.Visible = buttonNavTestSensor.Visible = newState == OperState.ConfigSensor;
             buttonNavLoadConfig.Visible = buttonNavConfigMultSensors.Visible = newState == OperState.ConfigMultSensors;
 
-            // An operation runs until Start Over, which asks before resetting.
-            buttonHomeConfigSensor.Enabled = buttonHomeManageConfigFiles.Enabled = buttonHomeProgramSensors.Enabled = newState == OperState.Idle;
-            buttonHomeStartOver.Visible = newState != OperState.Idle;
+            // An operation runs until Start Over, which asks before resetting; Start Over and the
+            // operation's name take the place of the operation buttons meanwhile.
+            buttonHomeConfigSensor.Visible = buttonHomeManageConfigFiles.Visible = buttonHomeProgramSensors.Visible = newState == OperState.Idle;
+            buttonHomeStartOver.Visible = labelHomeCurrOperationLabel.Visible = labelHomeCurrOperation.Visible = newState != OperState.Idle;
 
             TextItem operationName = null;
             switch (newState)
@@ -154,6 +157,7 @@ namespace TorveTo
             Panel[] panels = { panelHome, panelSensorMain, panelSensorConnect, panelSensorInfo, panelBasicConfig, panelBasicCfgLoadConfig,
                 panelAdvConfigDetails, panelAdvConfigMain, panelAdvConfigDetails, panelSaveConfig, panelConfigureSensor,
                 panelConfigMultSensors, panelTestSensor, panelBasicConfig };
+            currCfgPanel = panel;
             PopulateCfgPanel(panel);
             foreach (Panel p in panels)
             {
@@ -754,6 +758,8 @@ namespace TorveTo
             }
             Properties.Settings.Default.Language = language;
             updateOperationState(currOperState);
+            // The texts replaced the fields that came from the sensor and the configuration.
+            PopulateCfgPanel(currCfgPanel);
         }
 
         internal void CheckForUpdates()

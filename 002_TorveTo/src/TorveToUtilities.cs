@@ -473,7 +473,7 @@ namespace TorveTo
                 // Expects currentConfig to be set; when it is null the exception is logged and
                 // null is returned.
                 saveConfigFile.FileName = Path.GetFileName(Config.currentConfig.filePath);
-                saveConfigFile.Filter = "cfg files (*.cfg)|*.cfg|All files (*.*)|*.*";
+                saveConfigFile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
                 saveConfigFile.Title = TextStrings.TextComponents[TextStrings.strConfigSaveConfigFile.Name];
 
                 if (saveConfigFile.ShowDialog() == DialogResult.OK)
@@ -970,7 +970,7 @@ namespace TorveTo
             {
                 OpenFileDialog openConfigFile = new OpenFileDialog();
                 openConfigFile.InitialDirectory = main.DocDir;
-                openConfigFile.Filter = "cfg files (*.cfg)|*.cfg|All files (*.*)|*.*";
+                openConfigFile.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
                 openConfigFile.Title = TextStrings.TextComponents[TextStrings.strConfigSelectConfigFile.Name];
 
                 if (openConfigFile.ShowDialog() == DialogResult.OK)
