@@ -80,6 +80,7 @@ namespace Tests
                 Ui.Click(main, "buttonNavHome");
                 Assert.Equal(new[] { "buttonHomeStartOver", "labelHomeCurrOperation", "labelHomeCurrOperationLabel" }, HomeControls(main));
                 Assert.Equal("Manage Config Files", Ui.Get<Label>(main, "labelHomeCurrOperation").Text);
+                Assert.Equal(Ui.Get<Button>(main, "buttonHomeConfigSensor").Bounds, Ui.Get<Button>(main, "buttonHomeStartOver").Bounds);
                 Ui.Click(main, "buttonHomeStartOver");
                 Assert.Single(boxes.Texts);
                 Assert.Equal(OperState.MangageCfgFile, main.currOperState);

@@ -1278,7 +1278,6 @@ namespace TorveTo
             this.labelHomeCurrOperationLabel.TabIndex = 7;
             this.labelHomeCurrOperationLabel.Text = "Current Operation:";
             this.labelHomeCurrOperationLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.labelHomeCurrOperationLabel.Visible = false;
             // 
             // labelHomeCurrOperation
             // 
@@ -1292,7 +1291,6 @@ namespace TorveTo
             this.labelHomeCurrOperation.TabIndex = 6;
             this.labelHomeCurrOperation.Text = "Select";
             this.labelHomeCurrOperation.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.labelHomeCurrOperation.Visible = false;
             // 
             // buttonHomeProgramSensors
             // 
@@ -1366,7 +1364,6 @@ namespace TorveTo
             this.buttonHomeStartOver.TabIndex = 5;
             this.buttonHomeStartOver.Text = "Start Over";
             this.buttonHomeStartOver.UseVisualStyleBackColor = false;
-            this.buttonHomeStartOver.Visible = false;
             this.buttonHomeStartOver.Click += new System.EventHandler(this.buttonHomeStartOver_Click);
             this.buttonHomeStartOver.MouseEnter += new System.EventHandler(this.buttonLarge_MouseEnter);
             this.buttonHomeStartOver.MouseLeave += new System.EventHandler(this.buttonLarge_MouseLeave);
