@@ -36,6 +36,10 @@ namespace Tests
                 Ui.Click(main, "buttonSaveConfigSaveFile");
                 Assert.Contains("is a reserved name", boxes.Texts.Last());
                 Assert.False(File.Exists(saved));
+                // So is that name in other letters, or with the .cfg of earlier versions.
+                boxes.FileNames.Enqueue(Path.Combine(main.DocDir, "configure stationary ii.cfg"));
+                Ui.Click(main, "buttonSaveConfigSaveFile");
+                Assert.Equal(2, boxes.Texts.Count(text => text.Contains("is a reserved name")));
                 // Typed without an extension, the name takes the config files' .txt.
                 boxes.FileNames.Enqueue(Path.Combine(main.DocDir, "Site A"));
                 Ui.Click(main, "buttonSaveConfigSaveFile");

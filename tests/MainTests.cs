@@ -37,6 +37,8 @@ namespace Tests
                 settings.FirstUse = true;
                 settings.BaudRates = "9600,115200";
                 settings.AutoLoadCfg = true;
+                // A config file an earlier version saved beside the shipped one of the same name.
+                File.WriteAllText(Path.Combine(Ui.Home, TextStrings.strMainDocSubDirectoryName, "Configure Stationary II.cfg"), "");
             });
             Ui.Pump(800);
             try

@@ -1,3 +1,4 @@
+using System.IO.Ports;
 using TorveTo;
 using Xunit;
 
@@ -39,6 +40,27 @@ namespace Tests
                 Assert.Equal(complete, resp.MessageComplete);
                 Assert.Equal(result, resp.ResultCode.ToString());
                 Assert.Equal(tries, resp.numSendTries);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void EachDetectRequestOnATestPortReadsItsOwnReply()
+        {
+            using (SensorStandIn sensor = new SensorStandIn("--serial SN-5"))
+            {
+                Main main = Ui.StartMain();
+                ComPortInfo info = new ComPortInfo();
+                info.SP = new SerialPort(SensorStandIn.Port, 115200);
+                info.SP.Open();
+                info.MsgErrorTimer.Tick += delegate
+                {
+                    info.MsgErrorTimer.Stop();
+                    info.Resp.messageReceiveState = TorveTo.MsgRcvState.MsgRcvError;
+                };
+                Assert.Equal("Stationary II", main.com.SendDetectMessage(info, Config.CmdId[(int)SystemCmd.SystemCmd], TorveTo.MsgRequestType.Get).StringReturnValue);
+                Assert.Equal("SN-5", main.com.SendDetectMessage(info, Config.CmdId[(int)SystemCmd.SerialCmd], TorveTo.MsgRequestType.Get).StringReturnValue);
+                info.SP.Close();
                 main.Close();
             }
         }

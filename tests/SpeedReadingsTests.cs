@@ -19,6 +19,11 @@ namespace Tests
                 SpeedReadings readings = Application.OpenForms.OfType<SpeedReadings>().Single();
                 shown = Ui.Get<TextBox>(readings, "textBoxSpeedReadingsSensorSpeed").Text;
                 readings.Close();
+                if (readings.Visible)
+                {
+                    shown = "not closed";
+                    readings.Dispose();
+                }
             };
             close.Start();
             Ui.Click(main, "buttonTestSensorStart");
@@ -45,6 +50,12 @@ namespace Tests
                 Config.masterConfig.ConfigFileStrings["[Unit Resolution]"]["DEFAULT_VALUE"] = "1";
                 Assert.Matches(@"^45\.\d$", ReadSpeed(main));
                 Assert.Empty(boxes.Texts);
+
+                // Without the resolution setting the test shows no speed, but still closes and restores.
+                Config.masterConfig.ConfigFileStrings.Remove("[Unit Resolution]");
+                Assert.Equal("------", ReadSpeed(main));
+                log = sensor.Output;
+                Assert.True(log.LastIndexOf("set 20 = 0") < log.LastIndexOf("set 20 = 1"));
                 main.Close();
             }
         }

@@ -1506,11 +1506,10 @@ namespace TorveTo
                             }
                             break;
                     }
-                }
 
-                // Reached whenever parsing does not throw, also when the echoed command differs
-                // from the request; in that case the return values stay at their defaults.
-                respMsg.MessageSuccess = true;
+                    // Only a reply that echoes the requested command counts as a success.
+                    respMsg.MessageSuccess = true;
+                }
             }
             catch (Exception ex)
             {
@@ -1604,6 +1603,9 @@ namespace TorveTo
                             // bytes, LSB 0x00 with MSB 0x01 gives 256.
                             info.Resp.PayloadLength = (info.Resp.rcvMsg.PayloadLengthMSB * 0x100) + info.Resp.rcvMsg.PayloadLengthLSB;
                             info.Resp.rcvMsg.Payload = new byte[info.Resp.PayloadLength];
+                            // info.Resp lives as long as the port's worker, so the count starts
+                            // again for each frame.
+                            info.Resp.PayloadCount = 0;
                             info.Resp.messageReceiveState = MsgRcvState.WaitForPayload;
                             break;
 

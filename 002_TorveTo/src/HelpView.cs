@@ -200,7 +200,10 @@ namespace TorveTo
                 // Only the key's existence is tested, not whether it names a working handler.
                 RegistryKey ext2 =  rkey.OpenSubKey(ext);
                 if (ext2 != null)
+                {
                     foundFile = true;
+                    ext2.Close();
+                }
             }
             catch(Exception ex)
             {
@@ -212,11 +215,13 @@ namespace TorveTo
             {
                 try
                 {
-                    // Launch errors are ignored, with no fallback to the built-in view.
                     Process.Start(main.HelpFilename);
                 }
                 catch
                 {
+                    // A viewer that fails to start falls back to the built-in view.
+                    if (ext == ".rtf")
+                        main.ShowHelp(main.HelpFilename, TextStrings.TextComponents[TextStrings.strHelpHelpInformation.Name]);
                 }
             }
             else if (ext==".rtf")

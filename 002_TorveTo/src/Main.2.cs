@@ -103,6 +103,7 @@ namespace TorveTo {
             catch (Exception ex)
             {
                 LogHandler.LogException(ex);
+                this.Cursor = Cursors.Default;
             }
         }
 

@@ -263,11 +263,11 @@ namespace TorveTo
                         // a folder or base name holding ".cfg" is changed too and the move target
                         // can differ from the intended name.
                         string newFile = file.Replace(".cfg", ".txt");
-                        if (File.Exists(file) == true)
+                        // A ".txt" of the same name is the newer file; the ".cfg" is then left as
+                        // it is, because File.Move would throw and the catch in MainInit would skip
+                        // every later init step.
+                        if (File.Exists(file) == true && File.Exists(newFile) == false)
                         {
-                            // File.Move throws if the ".txt" target already exists; the catch in
-                            // MainInit then skips every later init step, including language setup
-                            // and the RTC lists.
                             File.Move(file, newFile);
                         }
                     }

@@ -220,6 +220,9 @@ namespace TorveTo {
                         break;
                     }
                 }
+                // A last try that ended in an error other than a timeout leaves the timer running;
+                // its tick would overwrite the result returned here.
+                MsgRcvErrorTimer.Stop();
                 respMsg = resp;
                 respMsg.numSendTries = sendTries;
             }

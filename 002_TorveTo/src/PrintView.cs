@@ -248,15 +248,21 @@ namespace TorveTo
                         sb.Append(strRowStart);
                     }
 
-                    sb.Append(menuRow + strCell);
-                    sb.Append(" " + setting + strCell);
-                    sb.Append(" " + value + strCell);
+                    sb.Append(EscapeRtf(menuRow) + strCell);
+                    sb.Append(" " + EscapeRtf(setting) + strCell);
+                    sb.Append(" " + EscapeRtf(value) + strCell);
                     sb.Append(strRowEnd);
                 }
             }
             return sb.ToString();
 
         }//end buildRowsString
+
+        // Backslashes and braces in a config file's text are RTF control characters.
+        private static string EscapeRtf(string text)
+        {
+            return text.Replace(@"\", @"\\").Replace("{", @"\{").Replace("}", @"\}");
+        }
        
         private void buttonSave_Click(object sender, EventArgs e)
         {
@@ -271,12 +277,19 @@ namespace TorveTo
             {
                 string printViewRTF=BuildOutputRTF();
                 richTextBoxPrintView.Rtf = printViewRTF;
-                richTextBoxPrintView.SaveFile(saveFileDialog1.FileName);
+                try
+                {
+                    richTextBoxPrintView.SaveFile(saveFileDialog1.FileName);
+                }
+                catch
+                {
+                    MessageBox.Show(TextStrings.TextComponents[TextStrings.strPrintViewErrorSavingFile.Name], TextStrings.TextComponents[TextStrings.strPrintViewMessageBoxTitle.Name]);
+                }
             }
+            saveFileDialog1.Dispose();
         }
         /// <summary>
-        /// Unlike the Save button, a failed write here shows a localized message instead of
-        /// throwing.
+        /// As with the Save button, a failed write shows a localized message.
         /// </summary>
         internal void SaveConfigRTF()
         {
@@ -298,6 +311,7 @@ namespace TorveTo
                     MessageBox.Show(TextStrings.TextComponents[TextStrings.strPrintViewErrorSavingFile.Name], TextStrings.TextComponents[TextStrings.strPrintViewMessageBoxTitle.Name]);
                 }
             }
+            saveFileDialog1.Dispose();
         }
     }//end printView
     

@@ -136,6 +136,8 @@ namespace TorveTo
                 if (!endDelay)              // keep this from executing twice
                     {
                     endDelay = true;
+                    // Closed before the start delay tick: the defaults are then never sent.
+                    StartDelayTimer.Stop();
 
                     // Polling stops first so a speed tick does not use the serial port while the
                     // saved settings are sent back.
@@ -149,9 +151,12 @@ namespace TorveTo
                     // nothing else would be drawn until it returns.
                     this.Update();
 
-                    // time to send the sensor settings back to what it was before 
-                    cfg.CopyConfigData  (ref savedConfig, ref Config.currentConfig);
-                    main.SendSensorSettings (SettingsType.All);
+                    // time to send the sensor settings back to what it was before, if the tick saved them
+                    if (savedConfig != null)
+                        {
+                        cfg.CopyConfigData  (ref savedConfig, ref Config.currentConfig);
+                        main.SendSensorSettings (SettingsType.All);
+                        }
                     }
                 }
             catch (Exception ex)
@@ -246,6 +251,8 @@ namespace TorveTo
             catch (Exception ex)
                 {
                 LogHandler.LogException(ex);
+                // A failed setup still lets the window close and restore the saved settings.
+                startDelay = false;
                 }
 
             this.UseWaitCursor = false;

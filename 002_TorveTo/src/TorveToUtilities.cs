@@ -323,6 +323,7 @@ namespace TorveTo
 
                                     // init details
                                     cmdDictionary = new Dictionary<string, string>();
+                                    defaultValue = "";
 
                                     // A ';' or empty line sends parsing back to comment mode and
                                     // starts the next comment with that line, so the comment is
@@ -349,14 +350,11 @@ namespace TorveTo
                                     // command's NEW_VALUE.
                                     if (splitLine[0] == strDEFAULT_VALUE)
                                     {
-                                        // defaultValue is never reset between commands, so a
-                                        // command without DEFAULT_VALUE inherits the previous
-                                        // command's default as its NEW_VALUE.
                                         defaultValue = splitLine[1];
                                     }
                                     // A line with no '=' has only one split part, so splitLine[1]
-                                    // throws; the outer catch logs it and the method still returns
-                                    // true with a partly built ConfigFileStrings. A value that
+                                    // throws; the outer catch logs it and the method returns false,
+                                    // so the file is refused. A value that
                                     // itself contains '=' keeps only the text before its second
                                     // '='.
                                     cmdDictionary.Add(splitLine[0].Trim(), splitLine[1].Trim());
@@ -389,10 +387,10 @@ namespace TorveTo
             catch (Exception e)
             {
                 LogHandler.LogException(e);
+                // A file that could not be parsed whole is refused like one that fails validation.
+                return false;
             }
 
-            // Returns true even when parsing threw, so callers can get a ConfigData with partial
-            // contents.
             return true;
         }
 
@@ -481,10 +479,10 @@ namespace TorveTo
                     // make sure not overwriting default configuration file
                     string defaultFilename = GetMasterConfigFilename();
 
-                    // Compares the file name only, case-sensitively, so the master name in another
-                    // folder or with other casing is still refused or allowed accordingly. A .cfg
-                    // copy of the master name is allowed.
-                    if (Path.GetFileName(saveConfigFile.FileName) == GetMasterConfigFilename())
+                    // Compares the file name only, in any letter case, so the master name is refused
+                    // in any folder, and so is its .cfg form, which LoadMasterConfiguration also reads.
+                    string savedName = Path.GetFileName(saveConfigFile.FileName);
+                    if (string.Equals(savedName, defaultFilename, StringComparison.OrdinalIgnoreCase) || string.Equals(savedName, Path.ChangeExtension(defaultFilename, ".cfg"), StringComparison.OrdinalIgnoreCase))
                     {
                         MessageBox.Show(defaultFilename + " " + TextStrings.TextComponents[TextStrings.strConfigReservedName.Name], TextStrings.TextComponents[TextStrings.strConfigMessageBoxTitle.Name]);
                         return null;

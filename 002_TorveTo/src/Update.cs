@@ -30,6 +30,7 @@ namespace TorveTo
 
         private bool configFileUpdateFound;
         private bool languageFileUpdateFound;
+        private bool downloadCompleted;
         private long TotalBytesToReceive;
 
         public Update(Main main)
@@ -255,10 +256,9 @@ namespace TorveTo
                 labelUpdateProcess.Update();
                 textBoxUpdateStatus.AppendText(TextStrings.TextComponents[TextStrings.strUpdateCheckConfigFileUpdate.Name] + "...");
 
-                configFileUpdateFound = false;
-                this.CheckForConfigFileUpdates();
+                configFileUpdateFound = this.CheckForConfigFileUpdates();
                 textBoxUpdateStatus.AppendText(" " + TextStrings.TextComponents[TextStrings.strUpdateComplete.Name]);
-                if (configFileUpdateFound)
+                if (!configFileUpdateFound)
                     textBoxUpdateStatus.AppendText(TextStrings.TextComponents[TextStrings.strUpdateNoConfigUpdateFound.Name]);
                 if (cancel) return;
 
@@ -267,10 +267,9 @@ namespace TorveTo
                 labelUpdateProcess.Update();
                 textBoxUpdateStatus.AppendText(TextStrings.TextComponents[TextStrings.strUpdateCheckLanguageFileUpdate.Name] + "...");
 
-                languageFileUpdateFound = false;
-                this.CheckForLanguageFileUpdates();
+                languageFileUpdateFound = this.CheckForLanguageFileUpdates();
                 textBoxUpdateStatus.AppendText(" " + TextStrings.TextComponents[TextStrings.strUpdateComplete.Name]);
-                if (languageFileUpdateFound)
+                if (!languageFileUpdateFound)
                     textBoxUpdateStatus.AppendText(TextStrings.TextComponents[TextStrings.strUpdateNoLanguageUpdateFound.Name]);
                 if (cancel) return;
 
@@ -453,6 +452,7 @@ namespace TorveTo
                     string storedFilename = currentFile;
                     if (this.ConfigFileIsNewer(updateFileName, storedFilename))
                     {
+                        updateFound = true;
                         DialogResult result = MessageBox.Show(Path.GetFileName(currentFile) + TextStrings.TextComponents[TextStrings.strUpdateNewConfigQuestion.Name], TextStrings.TextComponents[TextStrings.strUpdateMessageBoxTitle.Name], System.Windows.Forms.MessageBoxButtons.YesNo);
                         if (result == System.Windows.Forms.DialogResult.Yes)
                         {
@@ -475,7 +475,6 @@ namespace TorveTo
             }
             labelUpdateProcessDetails.Update();
 
-            updateFound = true;
             return updateFound;
         }
 
@@ -534,6 +533,7 @@ namespace TorveTo
                         }
                         if (this.DownloadFile(languages[i].updateXMLFileUrl, checkFileName, true))
                         {
+                            updateFound = true;
                             LanguageFileInfo checkFileInfo = TextStrings.GetLanguageFileInfo(main.DocLocalizationDir, checkFileName);
                             checkFileVersion = new Version(checkFileInfo.Version);
 
@@ -554,8 +554,6 @@ namespace TorveTo
                     currentFileVersion = new Version();
                     checkFileVersion = new Version();
                 }
-
-                updateFound = true;
             }
             catch (Exception exc)
             {
@@ -927,9 +925,13 @@ namespace TorveTo
                     WaitTimer.Start();
                     try
                     {
+                        downloadCompleted = false;
                         webClient.DownloadFileAsync(downloadUri, storeLocation);
-                        while (webClient.IsBusy == false)
+                        // A download that ends at once is never seen busy; its completed event
+                        // ends this wait instead.
+                        while (webClient.IsBusy == false && !downloadCompleted)
                         {
+                            Application.DoEvents();
                             // waiting for file to start...
                         }
                         while (webClient.IsBusy)
@@ -979,6 +981,7 @@ namespace TorveTo
 
         void webclient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            downloadCompleted = true;
         }
 
         //returns the size of the remote file, or 0 if it cannot be determined

@@ -487,8 +487,8 @@ namespace TorveTo
                             langInfo.FileName = Path.Combine(langFileDir, xmlReader.GetAttribute(xmlLangInfoFilename));
                             langInfo.Version = xmlReader.GetAttribute(xmlLangInfoVersion);
                             // Set only after all three attributes have been read, so any exception
-                            // above leaves the file marked invalid.
-                            langInfo.FileValid = true;
+                            // above, or a missing display name, leaves the file marked invalid.
+                            langInfo.FileValid = langInfo.DisplayName != null;
                             // Ends the read at the first LangInfo element, so a second one in the
                             // same file is ignored.
                             break;
