@@ -58,7 +58,7 @@ namespace Tests
                     info.MsgErrorTimer.Stop();
                     info.Resp.messageReceiveState = TorveTo.MsgRcvState.MsgRcvError;
                 };
-                Assert.Equal("Stationary II", main.com.SendDetectMessage(info, Config.CmdId[(int)SystemCmd.SystemCmd], TorveTo.MsgRequestType.Get).StringReturnValue);
+                Assert.Equal("Stationary II", main.com.SendDetectMessage(info, Config.CmdId[(int)SystemCmd.ProductIdCmd], TorveTo.MsgRequestType.Get).StringReturnValue);
                 Assert.Equal("SN-5", main.com.SendDetectMessage(info, Config.CmdId[(int)SystemCmd.SerialCmd], TorveTo.MsgRequestType.Get).StringReturnValue);
                 info.SP.Close();
                 main.Close();

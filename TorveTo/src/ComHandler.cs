@@ -271,10 +271,10 @@ namespace TorveTo
                 SysCmdList = new List<int>();//SysCmdList lists all system commands to load; unit cmd is stored at the end due to switching baud rates
                 // These are indexes into Config.CmdId, compared against SystemCmd values in
                 // UpdateSensorInfo. The list order is the order the requests are sent.
-                SysCmdList.Add(0);
-                SysCmdList.Add(1);
-                SysCmdList.Add(3);
-                SysCmdList.Add(2);
+                SysCmdList.Add((int)SystemCmd.ProductIdCmd);
+                SysCmdList.Add((int)SystemCmd.ProductTypeCmd);
+                SysCmdList.Add((int)SystemCmd.VersionCmd);
+                SysCmdList.Add((int)SystemCmd.SerialCmd);
                 SysCmdList.Add((int)SystemCmd.UnitCmd);//this must always remain last due to switching com settings
 
                 //set button image
@@ -768,7 +768,7 @@ namespace TorveTo
             try
             {
                 MessageResponsePacket resp = new MessageResponsePacket();
-                resp = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.SystemCmd], MsgRequestType.Get);
+                resp = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.ProductIdCmd], MsgRequestType.Get);
 
                 if (resp.MessageSuccess)
                 {
@@ -801,7 +801,7 @@ namespace TorveTo
                     // DETECT_MSG_NUM_TRIES is 1, so each rate and handshake pair gets a single
                     // request.
                     MessageResponsePacket resp = new MessageResponsePacket();
-                    resp = SendDetectMessage(info, Config.CmdId[(int)SystemCmd.SystemCmd], MsgRequestType.Get);
+                    resp = SendDetectMessage(info, Config.CmdId[(int)SystemCmd.ProductIdCmd], MsgRequestType.Get);
 
                     if (resp.MessageSuccess)
                     {
@@ -862,11 +862,11 @@ namespace TorveTo
 
                     switch (scmd)
                     {
-                        case (int)SystemCmd.SystemCmd:
+                        case (int)SystemCmd.ProductIdCmd:
                             // ProductID and SensorType receive the same trimmed string.
                             main.SensorInfo.ProductID = main.SensorInfo.SensorType = cmdResp.StringReturnValue.Trim();
                             break;
-                        case (int)SystemCmd.ProductCmd:
+                        case (int)SystemCmd.ProductTypeCmd:
                             // Six hex digits, e.g. 0x1A2B becomes "001A2B".
                             main.SensorInfo.ProductType = cmdResp.IntegerReturnValue.ToString("X6");
                             break;
@@ -892,7 +892,7 @@ namespace TorveTo
             {
                 MessageResponsePacket cmdResp;//response + status
 
-                Int64 readNanoSec = 0;
+                Int64 readFSec = 0;
                 Int64 readSec = 0;
                 Int64 readMin = 0;
                 Int64 readHour = 0;
@@ -903,15 +903,15 @@ namespace TorveTo
                 // The default result is 2000-01-01 00:00:00, and it always replaces the
                 // DateTime.Now above. It is returned unchanged if any field fails, reads 0xFF, or
                 // the values do not form a valid date.
-                readTime = new DateTime((int)(readYear), (int)(readMonth), (int)(readDay), (int)(readHour), (int)(readMin), (int)(readSec), (int)(readNanoSec * 10));
+                readTime = new DateTime((int)(readYear), (int)(readMonth), (int)(readDay), (int)(readHour), (int)(readMin), (int)(readSec), (int)(readFSec * 10));
 
-                cmdResp = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.RtcNanoCmd], MsgRequestType.Get);
+                cmdResp = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.RtcFSecCmd], MsgRequestType.Get);
                 // 0xFF in any field counts as no value and ends the read.
                 if (!cmdResp.MessageSuccess || cmdResp.IntegerReturnValue == 0xFF)
                 {
                     return readTime;
                 }
-                readNanoSec = cmdResp.IntegerReturnValue;
+                readFSec = cmdResp.IntegerReturnValue;
 
                 cmdResp = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.RtcSecCmd], MsgRequestType.Get);
                 if (!cmdResp.MessageSuccess || cmdResp.IntegerReturnValue == 0xFF)
@@ -962,7 +962,7 @@ namespace TorveTo
                     // The first field times ten is passed as milliseconds, so 50 gives 500 ms. The
                     // constructor throws for out-of-range parts (milliseconds above 999, month 0,
                     // day 31 in a 30-day month), and the catch keeps the 2000-01-01 default.
-                    readTime = new DateTime((int)(readYear), (int)(readMonth), (int)(readDay), (int)(readHour), (int)(readMin), (int)(readSec), (int)(readNanoSec * 10));
+                    readTime = new DateTime((int)(readYear), (int)(readMonth), (int)(readDay), (int)(readHour), (int)(readMin), (int)(readSec), (int)(readFSec * 10));
                 }
                 catch
                 { }
@@ -985,8 +985,8 @@ namespace TorveTo
                 // Fields are written one at a time in this order, and the first is always set to
                 // 0. A failure stops the sequence, but fields already sent stay written on the
                 // sensor.
-                Int64 readNanoSec = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.RtcNanoCmd], MsgRequestType.Update, 0).IntegerReturnValue;
-                if (readNanoSec == MessageHandler.numericReturnValueNull || readNanoSec == 0xFF)
+                Int64 readFSec = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.RtcFSecCmd], MsgRequestType.Update, 0).IntegerReturnValue;
+                if (readFSec == MessageHandler.numericReturnValueNull || readFSec == 0xFF)
                 {
                     return readTime;
                 }
@@ -1031,7 +1031,7 @@ namespace TorveTo
                 {
                     // Built from the values the sensor echoed back, not from time. The same range
                     // rules as in GetSensorRTC apply.
-                    readTime = new DateTime((int)(readYear), (int)(readMonth), (int)(readDay), (int)(readHour), (int)(readMin), (int)(readSec), (int)(readNanoSec * 10));
+                    readTime = new DateTime((int)(readYear), (int)(readMonth), (int)(readDay), (int)(readHour), (int)(readMin), (int)(readSec), (int)(readFSec * 10));
                 }
                 catch
                 {
@@ -1472,14 +1472,14 @@ namespace TorveTo
                     respMsg.StringReturnValue = "";
                     switch (cmdIndex)
                     {
-                        case (int)SystemCmd.ProductCmd:
+                        case (int)SystemCmd.ProductTypeCmd:
                         case (int)SystemCmd.RtcYearCmd:
                         case (int)SystemCmd.RtcMonCmd:
                         case (int)SystemCmd.RtcDayCmd:
                         case (int)SystemCmd.RtcHourCmd:
                         case (int)SystemCmd.RtcMinCmd:
                         case (int)SystemCmd.RtcSecCmd:
-                        case (int)SystemCmd.RtcNanoCmd:
+                        case (int)SystemCmd.RtcFSecCmd:
                         case (int)SystemCmd.UnitCmd:
                             {
                                 Int64 dataOut = 0;
@@ -1494,7 +1494,7 @@ namespace TorveTo
                             }
                             break;
 
-                        case (int)SystemCmd.SystemCmd:
+                        case (int)SystemCmd.ProductIdCmd:
                         case (int)SystemCmd.SerialCmd:
                         case (int)SystemCmd.VersionCmd:
                         case (int)SystemCmd.HardwareCmd:

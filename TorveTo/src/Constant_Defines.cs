@@ -88,12 +88,13 @@ enum CmdNames
 }
 
 /// <summary>
-/// The system commands ComHandler sends; each value is the CmdNames index of that command.
+/// The system commands ComHandler and MessageHandler send; each value is the CmdNames index of
+/// that command.
 /// </summary>
 enum SystemCmd
 {
-    SystemCmd = CmdNames.cmdPRODUCTID,
-    ProductCmd = CmdNames.cmdPRODUCTTYPE,
+    ProductIdCmd = CmdNames.cmdPRODUCTID,
+    ProductTypeCmd = CmdNames.cmdPRODUCTTYPE,
     SerialCmd = CmdNames.cmdSERIALNUM,
     VersionCmd = CmdNames.cmdSWVERSION,
     HardwareCmd = CmdNames.cmdHWRREV,
@@ -103,38 +104,8 @@ enum SystemCmd
     RtcHourCmd = CmdNames.cmdRTCHOUR,
     RtcMinCmd = CmdNames.cmdRTCMIN,
     RtcSecCmd = CmdNames.cmdRTCSEC,
-    RtcNanoCmd = CmdNames.cmdRTCFSEC,
+    RtcFSecCmd = CmdNames.cmdRTCFSEC,
     UnitCmd = CmdNames.cmdUNITID
-}
-
-/// <summary>
-/// The system messages MessageHandler decodes, by CmdNames index: the first four replies are text,
-/// the rest numbers. RESET_FIRMWARE is the unit ID, which makes the sensor change its address.
-/// </summary>
-enum CMD_SYSMSG_ENUM
-{
-    DEVICE_ID = CmdNames.cmdPRODUCTID,
-    SERIAL = CmdNames.cmdSERIALNUM,
-    ENCODING = CmdNames.cmdSWVERSION,
-    FCC_ID = CmdNames.cmdHWRREV,
-    ARQ_RETRIES = CmdNames.cmdPRODUCTTYPE,
-    LINK_SPEED = CmdNames.cmdRTCYEAR,
-    RF_POWER = CmdNames.cmdRTCMONTH,
-    SPI_SPEED = CmdNames.cmdRTCDAY,
-    USART_SPEED = CmdNames.cmdRTCHOUR,
-    RF_BYTE_DLY = CmdNames.cmdRTCMIN,
-    RF_LATENCY = CmdNames.cmdRTCSEC,
-    RF_ACK_TIMEOUT = CmdNames.cmdRTCFSEC,
-    RESET_FIRMWARE = CmdNames.cmdUNITID
-}
-
-/// <summary>
-/// The speed settings SpeedReadings reads, by CmdNames index.
-/// </summary>
-enum CmdStrings
-{
-    SPD_UNITS = CmdNames.cmdUNITS,
-    SPD_STATUS = CmdNames.cmdUNITRES
 }
 
 enum ConfigFileReadState

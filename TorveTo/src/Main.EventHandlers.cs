@@ -728,9 +728,9 @@ namespace TorveTo {
             if (e.Button == MouseButtons.Left)
             {
                 Main.ReleaseCapture();
-                // Releasing the mouse capture and sending WM_NCLBUTTONDOWN with HTCAPTION (2)
+                // Releasing the mouse capture and sending WM_NCLBUTTONDOWN with HT_CAPTION
                 // makes Windows drag the form as if the header were its title bar.
-                Main.SendMessage(this.Handle, Main.WM_NCLBUTTONDOWN, 2, 0);
+                Main.SendMessage(this.Handle, Main.WM_NCLBUTTONDOWN, Main.HT_CAPTION, 0);
             }
         }
 

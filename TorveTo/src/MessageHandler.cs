@@ -781,8 +781,9 @@ namespace TorveTo {
 
                 }
 
-                // A firmware reset gets one attempt fewer than other system messages.
-                if (command == Config.CmdId[(int)CMD_SYSMSG_ENUM.RESET_FIRMWARE]) {
+                // The unit ID command, which changes the sensor's address, gets one attempt fewer than
+                // other system messages.
+                if (command == Config.CmdId[(int)SystemCmd.UnitCmd]) {
                     resp = ProcessMessage(msg, SYS_MSG_SEND_NUM_TRIES - 1);
                 }
                 else {
@@ -830,15 +831,15 @@ namespace TorveTo {
 
                     respMsg.StringReturnValue = ""; // empty string;
                     switch (index) {
-                        case (int)CMD_SYSMSG_ENUM.ARQ_RETRIES:
-                        case (int)CMD_SYSMSG_ENUM.LINK_SPEED:
-                        case (int)CMD_SYSMSG_ENUM.RF_POWER:
-                        case (int)CMD_SYSMSG_ENUM.SPI_SPEED:
-                        case (int)CMD_SYSMSG_ENUM.USART_SPEED:
-                        case (int)CMD_SYSMSG_ENUM.RF_BYTE_DLY:
-                        case (int)CMD_SYSMSG_ENUM.RF_LATENCY:
-                        case (int)CMD_SYSMSG_ENUM.RF_ACK_TIMEOUT:
-                        case (int)CMD_SYSMSG_ENUM.RESET_FIRMWARE:
+                        case (int)SystemCmd.ProductTypeCmd:
+                        case (int)SystemCmd.RtcYearCmd:
+                        case (int)SystemCmd.RtcMonCmd:
+                        case (int)SystemCmd.RtcDayCmd:
+                        case (int)SystemCmd.RtcHourCmd:
+                        case (int)SystemCmd.RtcMinCmd:
+                        case (int)SystemCmd.RtcSecCmd:
+                        case (int)SystemCmd.RtcFSecCmd:
+                        case (int)SystemCmd.UnitCmd:
                             long data = 0;
                             for (int i = respMsg.rcvMsg.Payload.Length - 1; i > 1; i--) {
                                 data += respMsg.rcvMsg.Payload[i] << ((i - 2) * 8); // response packet long enough ?
@@ -846,10 +847,10 @@ namespace TorveTo {
                             respMsg.IntegerReturnValue = data;
                             break;
 
-                        case (int)CMD_SYSMSG_ENUM.DEVICE_ID:
-                        case (int)CMD_SYSMSG_ENUM.ENCODING:
-                        case (int)CMD_SYSMSG_ENUM.FCC_ID:
-                        case (int)CMD_SYSMSG_ENUM.SERIAL:
+                        case (int)SystemCmd.ProductIdCmd:
+                        case (int)SystemCmd.VersionCmd:
+                        case (int)SystemCmd.HardwareCmd:
+                        case (int)SystemCmd.SerialCmd:
 
 
                             for (int i = 2; i < respMsg.rcvMsg.Payload.Length; i++) {

@@ -227,12 +227,12 @@ namespace TorveTo
 
 
                     // get the units string from the config file that defines it (either KPH or MPH
-                labelSpeedReadingsSensorUnits.Text      = cfg.GetConfigSettingValueString(Config.CmdString[(int)CmdStrings.SPD_UNITS], 
+                labelSpeedReadingsSensorUnits.Text      = cfg.GetConfigSettingValueString(Config.CmdString[(int)CmdNames.cmdUNITS], 
                                                             System.Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.SENSOR_VALUE));
 
                 // This is read after the defaults are loaded. The value "1" selects the
                 // one-decimal display in the poll tick.
-                unitResolutionItem = Config.currentConfig.ConfigFileStrings[Config.CmdString[(int)CmdStrings.SPD_STATUS]][System.Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.SENSOR_VALUE)];
+                unitResolutionItem = Config.currentConfig.ConfigFileStrings[Config.CmdString[(int)CmdNames.cmdUNITRES]][System.Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.SENSOR_VALUE)];
 
 
                 labelSpeedReadingsHeartBeat.Text = "\u0007";
