@@ -747,7 +747,7 @@ namespace TorveTo
                     // SerialPort.Open throws ArgumentOutOfRangeException for a setting the port
                     // rejects, reported here as an unsupported baud rate. Any other failure, such
                     // as a port in use, just returns false.
-                    MessageBox.Show(TextStrings.TextComponents[TextStrings.strComHandlerBaudRateNotSupported.Name] + @baud.ToString(), TextStrings.TextComponents[TextStrings.strComHandlerMessageBoxTitle.Name]);
+                    MessageBox.Show(TextStrings.TextComponents[TextStrings.strComHandlerBaudRateNotSupported.Name] + baud.ToString(), TextStrings.TextComponents[TextStrings.strComHandlerMessageBoxTitle.Name]);
                 }
                 catch (Exception)
                 {
@@ -767,8 +767,7 @@ namespace TorveTo
             String output = "";
             try
             {
-                MessageResponsePacket resp = new MessageResponsePacket();
-                resp = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.ProductIdCmd], MsgRequestType.Get);
+                MessageResponsePacket resp = msg.SendSystemMessage(Config.CmdId[(int)SystemCmd.ProductIdCmd], MsgRequestType.Get);
 
                 if (resp.MessageSuccess)
                 {
@@ -777,7 +776,6 @@ namespace TorveTo
                     // Colons are removed here. The worker variant of DetectSensor passes its
                     // string on unchanged.
                     output = resp.StringReturnValue.Replace(":", "");
-                    Int64 dataOut = resp.IntegerReturnValue;
                 }
             }
             catch (Exception ex)
@@ -800,8 +798,7 @@ namespace TorveTo
                 {
                     // DETECT_MSG_NUM_TRIES is 1, so each rate and handshake pair gets a single
                     // request.
-                    MessageResponsePacket resp = new MessageResponsePacket();
-                    resp = SendDetectMessage(info, Config.CmdId[(int)SystemCmd.ProductIdCmd], MsgRequestType.Get);
+                    MessageResponsePacket resp = SendDetectMessage(info, Config.CmdId[(int)SystemCmd.ProductIdCmd], MsgRequestType.Get);
 
                     if (resp.MessageSuccess)
                     {
@@ -810,7 +807,6 @@ namespace TorveTo
                         main.SensorInfo.UnitID = resp.rcvMsg.SourceID;
 
                         output = resp.StringReturnValue;
-                        Int64 dataOut = resp.IntegerReturnValue;
                         break;//dont use retries just return the find
                     }
                 }
@@ -1533,7 +1529,6 @@ namespace TorveTo
                 }
 
                 //get bytes for this pass
-                info.msgRcvByteCnt = info.SP.BytesToRead;
                 info.msgRcvByteCnt = info.SP.BytesToRead;
                 info.rcvCount++;
 

@@ -671,11 +671,10 @@ namespace TorveTo {
 
             try
             {
-                int x = Cursor.Position.X;
                 // The menu is placed by the form's right edge, 10 px in, and 20 px below the
                 // cursor. For example, a form at X=100 with Width=800 and a 150-wide menu gives
                 // x=740.
-                x = this.Location.X + this.Width - contextMenuStripOptions.Width - 10;
+                int x = this.Location.X + this.Width - contextMenuStripOptions.Width - 10;
                 contextMenuStripOptions.Show(x, Cursor.Position.Y + 20);
             }
             catch (Exception ex)

@@ -132,9 +132,9 @@ namespace TorveTo
                 InitLanguageSelection();
                 
                 //tag buttons
-                buttonNavSensor.Tag = System.Enum.GetName((typeof(ImageKeyType)), ImageKeyType.ArrowNormal);
-                buttonNavBasicConfig.Tag = System.Enum.GetName((typeof(ImageKeyType)), ImageKeyType.ArrowNormal); ;
-                buttonNavAdvConfig.Tag = System.Enum.GetName((typeof(ImageKeyType)), ImageKeyType.ArrowNormal); ;
+                buttonNavSensor.Tag = System.Enum.GetName(typeof(ImageKeyType), ImageKeyType.ArrowNormal);
+                buttonNavBasicConfig.Tag = System.Enum.GetName(typeof(ImageKeyType), ImageKeyType.ArrowNormal);
+                buttonNavAdvConfig.Tag = System.Enum.GetName(typeof(ImageKeyType), ImageKeyType.ArrowNormal);
 
                 //Arm for Home screen
                 updateCfgPanelView(CfgPanels.Home);

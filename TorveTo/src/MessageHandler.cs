@@ -130,8 +130,7 @@ namespace TorveTo {
         internal MessageResponsePacket SendMessage(string commandString, MsgRequestType mType) {
             MessageResponsePacket resp = new MessageResponsePacket();
             try {
-                MessagePacket txMsg;
-                txMsg = BuildMessage(commandString, mType);
+                MessagePacket txMsg = BuildMessage(commandString, mType);
 
                 // An invalid packet, for example an Update with no NEW_VALUE, is never sent, and
                 // the empty response is returned.
@@ -525,7 +524,7 @@ namespace TorveTo {
                         // The new value is written little-endian and truncated to VALUE_BYTES.
                         // Example: 300 with 2 bytes gives 2C 01.
                         for (int i = 0; i < numBytes; i++) {
-                            msg.Payload[payloadCount++] = (byte)((newValue >> (i * 8)) & 0xff); ;
+                            msg.Payload[payloadCount++] = (byte)((newValue >> (i * 8)) & 0xff);
 
                         }
 

@@ -327,7 +327,7 @@ namespace TorveTo
                             float val       = 0;
                             // If the three characters are not a number, TryParse leaves val at 0,
                             // so "0" or "0.0" is shown.
-                            bool ret        = float.TryParse(justNum, out val);
+                            float.TryParse(justNum, out val);
 
                             if(unitResolutionItem == "1")   // if the strings stored down in the .config file ever change this will fail
                                 {

@@ -618,15 +618,15 @@ namespace TorveTo
 
             // The config-file-product entry stores the product ID as its display text, the product
             // type as the first firmware item and the file date as its default value.
-            string fileProductType = cfg.ConfigFileStrings[CmdString[(int)CmdNames.cmdCONFIGFILEPRODUCT]][Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.VALUE_ITEMS_DISPLAY)];
-            string allProductsIDs = cfg.ConfigFileStrings[CmdString[(int)CmdNames.cmdCONFIGFILEPRODUCT]][Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.VALUE_ITEMS_FIRMWARE)];
+            string fileProductID = cfg.ConfigFileStrings[CmdString[(int)CmdNames.cmdCONFIGFILEPRODUCT]][Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.VALUE_ITEMS_DISPLAY)];
+            string allProductTypes = cfg.ConfigFileStrings[CmdString[(int)CmdNames.cmdCONFIGFILEPRODUCT]][Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.VALUE_ITEMS_FIRMWARE)];
             string fileDate = cfg.ConfigFileStrings[CmdString[(int)CmdNames.cmdCONFIGFILEPRODUCT]][Enum.GetName(typeof(CmdParamStrings), CmdParamStrings.DEFAULT_VALUE)];
 
-            string[] fileIDs = allProductsIDs.Split(',');
+            string[] fileTypes = allProductTypes.Split(',');
 
-            cfp.fileProductID = fileProductType;
-            // Split never returns an empty array, so fileIDs[0] exists even for an empty string.
-            cfp.fileProductType = fileIDs[0];
+            cfp.fileProductID = fileProductID;
+            // Split never returns an empty array, so fileTypes[0] exists even for an empty string.
+            cfp.fileProductType = fileTypes[0];
             cfp.fileDate = fileDate;
 
             return cfp;

@@ -406,7 +406,6 @@ namespace TorveTo
         private bool GetProgramFileUpdate(string programFileURLAddress, string programFilename)
         {
             bool programFileFound = false;
-            string programFileUrl = Settings.Default.UpdateDirectoryLocation;
 
             labelUpdateProcessDetails.Text = Path.GetFileName(programFilename);
             labelUpdateProcessDetails.Update();
@@ -683,9 +682,7 @@ namespace TorveTo
                 string currentFilename = Path.Combine(main.DocLocalizationDir, Path.GetFileName(main.CurrLanguageHelpFilename));
 
                 bool needsDownload = true; // assume file is needed
-                long totalBytesToReceive = 0L;
-
-                totalBytesToReceive = this.GetDownloadFileLength(helpUrlAddress);
+                long totalBytesToReceive = this.GetDownloadFileLength(helpUrlAddress);
 
                 if (File.Exists(currentFilename))
                 {
@@ -752,10 +749,8 @@ namespace TorveTo
             bool isNewer = false;
             try
             {
-                ConfigData newConfig = new ConfigData();
-                ConfigData currConfig = new ConfigData();
-                newConfig = cfg.LoadConfigFile(newFilename);
-                currConfig = cfg.LoadConfigFile(currentFilename);
+                ConfigData newConfig = cfg.LoadConfigFile(newFilename);
+                ConfigData currConfig = cfg.LoadConfigFile(currentFilename);
 
                 string newDate = cfg.GetConfigFileProductInfo(newConfig).fileDate;
                 string currDate = cfg.GetConfigFileProductInfo(currConfig).fileDate;
@@ -840,7 +835,6 @@ namespace TorveTo
 
         private void UpdateInstalledApplication(string setupFilename)
         {
-            string productName = Application.ProductName;
             string productCode = GetApplicationProductCode();
             
             Process updateProcess = new Process();
@@ -854,9 +848,7 @@ namespace TorveTo
 
         private string GetApplicationProductCode()
         {
-            string productCode = "";
-            productCode = main.ProductCode;
-            return productCode;
+            return main.ProductCode;
         }
 
         private void SetReadOnlyAttribute(string filepath, bool setReadOnly)
