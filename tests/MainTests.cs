@@ -72,7 +72,7 @@ namespace Tests
             using (MessageBoxes boxes = new MessageBoxes(DialogResult.Cancel))
             {
                 Ui.Click(main, "buttonHomeManageConfigFiles");
-                Assert.Equal(OperState.MangageCfgFile, main.currOperState);
+                Assert.Equal(OperState.ManageCfgFile, main.currOperState);
                 Assert.Equal(new[] { "panelBasicConfig" }, Ui.VisiblePanels(main));
                 Assert.True(Ui.Get<Button>(main, "buttonNavBasicConfig").Visible);
                 Assert.False(Ui.Get<Button>(main, "buttonNavSensor").Visible);
@@ -85,7 +85,7 @@ namespace Tests
                 Assert.Equal(Ui.Get<Button>(main, "buttonHomeConfigSensor").Bounds, Ui.Get<Button>(main, "buttonHomeStartOver").Bounds);
                 Ui.Click(main, "buttonHomeStartOver");
                 Assert.Single(boxes.Texts);
-                Assert.Equal(OperState.MangageCfgFile, main.currOperState);
+                Assert.Equal(OperState.ManageCfgFile, main.currOperState);
                 Assert.Equal(new[] { "buttonHomeStartOver", "labelHomeCurrOperation", "labelHomeCurrOperationLabel" }, HomeControls(main));
 
                 boxes.Answer = DialogResult.OK;

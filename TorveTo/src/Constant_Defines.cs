@@ -45,7 +45,7 @@ enum OperState
 {
     Idle,
     ConfigSensor,
-    MangageCfgFile,
+    ManageCfgFile,
     ConfigMultSensors,
     GetSensorInfo
 }

@@ -208,7 +208,7 @@ namespace TorveTo {
                 {
                     updateNavPanelView(ConfigNavState.BasicSettings);
                 }
-                else if (currOperState == OperState.MangageCfgFile)
+                else if (currOperState == OperState.ManageCfgFile)
                 {
                     updateNavPanelView(ConfigNavState.ManageBasicSettings);
                 }
@@ -236,7 +236,7 @@ namespace TorveTo {
                     updateNavPanelView(ConfigNavState.BasicSettings);
 			    }
 		    }
-		    else if (currOperState == OperState.MangageCfgFile)
+		    else if (currOperState == OperState.ManageCfgFile)
 		    {
 			    if (LoadManageConfigFile())
 			    {

@@ -47,7 +47,7 @@ namespace TorveTo
             currOperState = newState;
 
             buttonNavSensor.Visible = newState == OperState.ConfigSensor || newState == OperState.GetSensorInfo;
-            buttonNavBasicConfig.Visible = buttonNavAdvConfig.Visible = buttonNavSaveConfig.Visible = newState == OperState.ConfigSensor || newState == OperState.MangageCfgFile;
+            buttonNavBasicConfig.Visible = buttonNavAdvConfig.Visible = buttonNavSaveConfig.Visible = newState == OperState.ConfigSensor || newState == OperState.ManageCfgFile;
             buttonNavConfigSensor.Visible = buttonNavTestSensor.Visible = newState == OperState.ConfigSensor;
             buttonNavLoadConfig.Visible = buttonNavConfigMultSensors.Visible = newState == OperState.ConfigMultSensors;
 
@@ -60,7 +60,7 @@ namespace TorveTo
             switch (newState)
             {
                 case OperState.ConfigSensor: operationName = TextStrings.strMainLabelCurrOperationConfigSensor; break;
-                case OperState.MangageCfgFile: operationName = TextStrings.strMainLabelCurrOperationManageConfig; break;
+                case OperState.ManageCfgFile: operationName = TextStrings.strMainLabelCurrOperationManageConfig; break;
                 case OperState.ConfigMultSensors: operationName = TextStrings.strMainLabelCurrOperationConfigMultiSensors; break;
                 case OperState.GetSensorInfo: operationName = TextStrings.strMainLabelCurrOperationGetSensorInfo; break;
             }
@@ -89,7 +89,7 @@ namespace TorveTo
             ExpandNavGroup(buttonNavAdvConfig, panelNavAdvConfig, false);
 
             buttonNavSensorInfo.Enabled = connected;
-            buttonNavBasicConfig.Enabled = buttonNavBasicLoadConfig.Enabled = configLoaded || currOperState == OperState.MangageCfgFile;
+            buttonNavBasicConfig.Enabled = buttonNavBasicLoadConfig.Enabled = configLoaded || currOperState == OperState.ManageCfgFile;
             buttonNavBasicSettings.Enabled = buttonNavAdvConfig.Enabled = buttonNavSaveConfig.Enabled = configLoaded;
             buttonNavConfigSensor.Enabled = buttonNavTestSensor.Enabled = configLoaded;
             buttonConfigMultSetUnitID.Enabled = connected;
@@ -266,12 +266,12 @@ namespace TorveTo
 
         private void buttonNavBasicConfig_Click(object sender, EventArgs e)
         {
-            updateNavPanelView(currOperState == OperState.MangageCfgFile ? ConfigNavState.ManageConfigFiles : ConfigNavState.BasicConfig);
+            updateNavPanelView(currOperState == OperState.ManageCfgFile ? ConfigNavState.ManageConfigFiles : ConfigNavState.BasicConfig);
         }
 
         private void buttonNavBasicSettings_Click(object sender, EventArgs e)
         {
-            updateNavPanelView(currOperState == OperState.MangageCfgFile ? ConfigNavState.ManageBasicSettings : ConfigNavState.BasicSettings);
+            updateNavPanelView(currOperState == OperState.ManageCfgFile ? ConfigNavState.ManageBasicSettings : ConfigNavState.BasicSettings);
         }
 
         /// <summary>

@@ -589,7 +589,7 @@ namespace TorveTo
         {
             try
             {
-                this.updateOperationState(OperState.MangageCfgFile);
+                this.updateOperationState(OperState.ManageCfgFile);
                 this.updateNavPanelView(ConfigNavState.ManageConfigFiles);
                 this.Update();
                 if (menuItemOptionsAutoLoadCfg.Checked == true)
