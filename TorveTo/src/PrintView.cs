@@ -266,30 +266,10 @@ namespace TorveTo
        
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.InitialDirectory = main.DocDir;
-            saveFileDialog1.Filter = @"rtf files (*.rtf)|*.rtf|All files (*.*)|*.*";
-            saveFileDialog1.Title = TextStrings.TextComponents[TextStrings.strPrintViewSaveConfigTitle.Name];
-            DialogResult dr = saveFileDialog1.ShowDialog();
-            // The report is built only after the user confirms, so cancelling leaves the box
-            // unchanged.
-            if (dr == DialogResult.OK)
-            {
-                string printViewRTF=BuildOutputRTF();
-                richTextBoxPrintView.Rtf = printViewRTF;
-                try
-                {
-                    richTextBoxPrintView.SaveFile(saveFileDialog1.FileName);
-                }
-                catch
-                {
-                    MessageBox.Show(TextStrings.TextComponents[TextStrings.strPrintViewErrorSavingFile.Name], TextStrings.TextComponents[TextStrings.strPrintViewMessageBoxTitle.Name]);
-                }
-            }
-            saveFileDialog1.Dispose();
+            SaveConfigRTF();
         }
         /// <summary>
-        /// As with the Save button, a failed write shows a localized message.
+        /// Asks for a file and saves the report there; a failed write shows a localized message.
         /// </summary>
         internal void SaveConfigRTF()
         {
@@ -298,6 +278,8 @@ namespace TorveTo
             saveFileDialog1.Filter = @"rtf files (*.rtf)|*.rtf|All files (*.*)|*.*";
             saveFileDialog1.Title = TextStrings.TextComponents[TextStrings.strPrintViewSaveConfigTitle.Name];
             DialogResult dr = saveFileDialog1.ShowDialog();
+            // The report is built only after the user confirms, so cancelling leaves the box
+            // unchanged.
             if (dr == DialogResult.OK)
             {
                 string printViewRTF = BuildOutputRTF();
